@@ -568,3 +568,416 @@ public sealed class ConnectRequest : IMessage<ConnectRequest>, IMessage, IEquata
         }
     }
 }
+
+/// <summary>
+/// Names one actor: the Address of the node that hosts it and the actor's Id on that node.
+/// </summary>
+public sealed class PID : IMessage<PID>, IMessage, IEquatable<PID>, IDeepCloneable<PID>, IBufferMessage
+{
+    private static readonly MessageParser<PID> _parser = new MessageParser<PID>(() => new PID());
+    private UnknownFieldSet _unknownFields;
+
+    public const int AddressFieldNumber = 1;
+    private string address_ = "";
+
+    public const int IdFieldNumber = 2;
+    private string id_ = "";
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<PID> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => ProtosReflection.Descriptor.MessageTypes[7];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public PID()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public PID(PID other) : this()
+    {
+        address_ = other.address_;
+        id_ = other.id_;
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public PID Clone() => new PID(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string Address
+    {
+        get => address_;
+        set => address_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string Id
+    {
+        get => id_;
+        set => id_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as PID);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(PID other)
+    {
+        if (ReferenceEquals(other, null)) return false;
+        if (ReferenceEquals(other, this)) return true;
+        if (Address != other.Address) return false;
+        if (Id != other.Id) return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        int hash = 1;
+        if (Address.Length != 0) hash ^= Address.GetHashCode();
+        if (Id.Length != 0) hash ^= Id.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (Address.Length != 0)
+        {
+            output.WriteRawTag(10);
+            output.WriteString(Address);
+        }
+        if (Id.Length != 0)
+        {
+            output.WriteRawTag(18);
+            output.WriteString(Id);
+        }
+        if (_unknownFields != null)
+        {
+            _unknownFields.WriteTo(ref output);
+        }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        int size = 0;
+        if (Address.Length != 0) size += 1 + CodedOutputStream.ComputeStringSize(Address);
+        if (Id.Length != 0) size += 1 + CodedOutputStream.ComputeStringSize(Id);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(PID other)
+    {
+        if (other == null) return;
+        if (other.Address.Length != 0) Address = other.Address;
+        if (other.Id.Length != 0) Id = other.Id;
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 10:
+                    Address = input.ReadString();
+                    break;
+                case 18:
+                    Id = input.ReadString();
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
+        }
+    }
+}
+
+/// <summary>
+/// The client case of ConnectRequest: a client connecting names itself by its SystemId.
+/// </summary>
+public sealed class ClientConnection : IMessage<ClientConnection>, IMessage, IEquatable<ClientConnection>, IDeepCloneable<ClientConnection>, IBufferMessage
+{
+    private static readonly MessageParser<ClientConnection> _parser = new MessageParser<ClientConnection>(() => new ClientConnection());
+    private UnknownFieldSet _unknownFields;
+
+    public const int SystemIdFieldNumber = 1;
+    private string systemId_ = "";
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<ClientConnection> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => ProtosReflection.Descriptor.MessageTypes[8];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ClientConnection()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ClientConnection(ClientConnection other) : this()
+    {
+        systemId_ = other.systemId_;
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ClientConnection Clone() => new ClientConnection(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string SystemId
+    {
+        get => systemId_;
+        set => systemId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as ClientConnection);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(ClientConnection other)
+    {
+        if (ReferenceEquals(other, null)) return false;
+        if (ReferenceEquals(other, this)) return true;
+        if (SystemId != other.SystemId) return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        int hash = 1;
+        if (SystemId.Length != 0) hash ^= SystemId.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (SystemId.Length != 0)
+        {
+            output.WriteRawTag(10);
+            output.WriteString(SystemId);
+        }
+        if (_unknownFields != null)
+        {
+            _unknownFields.WriteTo(ref output);
+        }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        int size = 0;
+        if (SystemId.Length != 0) size += 1 + CodedOutputStream.ComputeStringSize(SystemId);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(ClientConnection other)
+    {
+        if (other == null) return;
+        if (other.SystemId.Length != 0) SystemId = other.SystemId;
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 10:
+                    SystemId = input.ReadString();
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
+        }
+    }
+}
+
+/// <summary>
+/// The server case of ConnectRequest: a server connecting names itself by its SystemId and the
+/// Address at which it can be reached.
+/// </summary>
+public sealed class ServerConnection : IMessage<ServerConnection>, IMessage, IEquatable<ServerConnection>, IDeepCloneable<ServerConnection>, IBufferMessage
+{
+    private static readonly MessageParser<ServerConnection> _parser = new MessageParser<ServerConnection>(() => new ServerConnection());
+    private UnknownFieldSet _unknownFields;
+
+    public const int SystemIdFieldNumber = 1;
+    private string systemId_ = "";
+
+    public const int AddressFieldNumber = 2;
+    private string address_ = "";
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageParser<ServerConnection> Parser => _parser;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public static MessageDescriptor Descriptor => ProtosReflection.Descriptor.MessageTypes[9];
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    MessageDescriptor IMessage.Descriptor => Descriptor;
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ServerConnection()
+    {
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ServerConnection(ServerConnection other) : this()
+    {
+        systemId_ = other.systemId_;
+        address_ = other.address_;
+        _unknownFields = UnknownFieldSet.Clone(other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public ServerConnection Clone() => new ServerConnection(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string SystemId
+    {
+        get => systemId_;
+        set => systemId_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public string Address
+    {
+        get => address_;
+        set => address_ = ProtoPreconditions.CheckNotNull(value, "value");
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override bool Equals(object other) => Equals(other as ServerConnection);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public bool Equals(ServerConnection other)
+    {
+        if (ReferenceEquals(other, null)) return false;
+        if (ReferenceEquals(other, this)) return true;
+        if (SystemId != other.SystemId) return false;
+        if (Address != other.Address) return false;
+        return Equals(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override int GetHashCode()
+    {
+        int hash = 1;
+        if (SystemId.Length != 0) hash ^= SystemId.GetHashCode();
+        if (Address.Length != 0) hash ^= Address.GetHashCode();
+        if (_unknownFields != null) hash ^= _unknownFields.GetHashCode();
+        return hash;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public override string ToString() => JsonFormatter.ToDiagnosticString(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void WriteTo(CodedOutputStream output) => output.WriteRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalWriteTo(ref WriteContext output)
+    {
+        if (SystemId.Length != 0)
+        {
+            output.WriteRawTag(10);
+            output.WriteString(SystemId);
+        }
+        if (Address.Length != 0)
+        {
+            output.WriteRawTag(18);
+            output.WriteString(Address);
+        }
+        if (_unknownFields != null)
+        {
+            _unknownFields.WriteTo(ref output);
+        }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public int CalculateSize()
+    {
+        int size = 0;
+        if (SystemId.Length != 0) size += 1 + CodedOutputStream.ComputeStringSize(SystemId);
+        if (Address.Length != 0) size += 1 + CodedOutputStream.ComputeStringSize(Address);
+        if (_unknownFields != null) size += _unknownFields.CalculateSize();
+        return size;
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(ServerConnection other)
+    {
+        if (other == null) return;
+        if (other.SystemId.Length != 0) SystemId = other.SystemId;
+        if (other.Address.Length != 0) Address = other.Address;
+        _unknownFields = UnknownFieldSet.MergeFrom(_unknownFields, other._unknownFields);
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    public void MergeFrom(CodedInputStream input) => input.ReadRawMessage(this);
+
+    [DebuggerNonUserCode, GeneratedCode("protoc", null)]
+    void IBufferMessage.InternalMergeFrom(ref ParseContext input)
+    {
+        uint tag;
+        while ((tag = input.ReadTag()) != 0)
+        {
+            switch (tag)
+            {
+                case 10:
+                    SystemId = input.ReadString();
+                    break;
+                case 18:
+                    Address = input.ReadString();
+                    break;
+                default:
+                    _unknownFields = UnknownFieldSet.MergeFieldFrom(_unknownFields, ref input);
+                    break;
+            }
+        }
+    }
+}
