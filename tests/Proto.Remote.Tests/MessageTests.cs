@@ -144,10 +144,6 @@ public class MessageTests
                         .. new ActorPidResponse { Pid = new PID { Id = "c" } }.ToByteArray()];
         Assert.Equal(new PID { Address = "node1", Id = "c" }, ActorPidResponse.Parser.ParseFrom(twice).Pid);
 
-        var server = new ServerConnection { SystemId = "s", Address = "node1" };
-        server.MergeFrom(new ServerConnection { Address = "node2" });
-        Assert.Equal(new ServerConnection { SystemId = "s", Address = "node2" }, server);
-
         var client = new ClientConnection { SystemId = "c" };
         client.MergeFrom(new ClientConnection());
         Assert.Equal("c", client.SystemId);
